@@ -1,0 +1,8 @@
+namespace BradaRio
+{
+    public interface ISearchQuery
+    {
+        bool IsHit(FileEntry entry);
+        string Description { get; set; }
+    }
+}
