@@ -173,7 +173,7 @@ namespace QualeVik
             {
                 DataBase.SaveChanges();
                 pd.CloseFromSubTask();
-            });
+            }).Wait();
         }
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -302,7 +302,7 @@ namespace QualeVik
             {
                 StartInfo = {
                      FileName = "QualeVik.Update.exe" ,
-                     ArgumentList = { path,Environment.ProcessId.ToString()}
+                     Arguments = $"\"{path}\" {Process.GetCurrentProcess().Id}"
                 }
             }.Start();
             Close();

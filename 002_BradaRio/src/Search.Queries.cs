@@ -108,7 +108,7 @@ namespace BradaRio
 
         private string GetTagText(string tag)
         {
-            if (tag.StartsWith('#'))
+            if (tag.StartsWith("#"))
             {
                 tag = tag.Substring(1);
             }

@@ -11,7 +11,7 @@ namespace BradaRio
 
         public Tag(string tag)
         {
-            if (!tag.StartsWith('#'))
+            if (!tag.StartsWith("#"))
             {
                 return;
             }

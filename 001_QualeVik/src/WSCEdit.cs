@@ -1,0 +1,10 @@
+namespace QualeVik
+{
+    public partial class WSCEdit : Form
+    {
+        public WSCEdit()
+        {
+            InitializeComponent();
+        }
+    }
+}

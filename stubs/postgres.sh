@@ -1,0 +1,18 @@
+#!/usr/bin/env bash
+# Part of the SQL Server stand-in: installs PostgreSQL 15 where it is missing, starts it, creates the
+# role and database that the settings file names, and loads 002_BradaRio/schema.sql.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+if ! command -v pg_ctlcluster >/dev/null || [ ! -d /usr/lib/postgresql/15 ]; then
+    apt-get update -qq
+    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq --no-install-recommends postgresql-15 >/dev/null
+fi
+pg_lsclusters | grep -q '^15 *main' || pg_createcluster 15 main >/dev/null
+pg_ctlcluster 15 main start 2>/dev/null || true
+until pg_isready -q -h localhost; do sleep 1; done
+as_postgres() { runuser -u postgres -- psql -q -v ON_ERROR_STOP=1 "$@"; }
+as_postgres -tc "SELECT 1 FROM pg_roles WHERE rolname = 'bradario'" | grep -q 1 ||
+    as_postgres -c "CREATE ROLE bradario LOGIN PASSWORD 'bradario'"
+as_postgres -tc "SELECT 1 FROM pg_database WHERE datname = 'bradario'" | grep -q 1 ||
+    as_postgres -c "CREATE DATABASE bradario OWNER bradario"
+PGPASSWORD=bradario psql -q -h localhost -U bradario -d bradario -v ON_ERROR_STOP=1 -f 002_BradaRio/schema.sql
