@@ -13,8 +13,8 @@ namespace BradaRio
 
             string s = Regex.Replace(text, @"\[(?<caption>.*?)\]\(WS(?<dl_id>[0-9]{1,5})\)", @"<a class=""alert-link"" href=""https://downloads.example/WS${dl_id}"">${caption}</a>");
             string s2 = Regex.Replace(s, @"\[(?<caption>.*?)\]\((?<href>.*?)\)", @"<a class=""alert-link"" href=""${href}"">${caption}</a>");
-            string s3 = Regex.Replace(s2, @"\*\*(?<text>.+)\*\*", @"<b>${text}</b>");
-            string s4 = Regex.Replace(s3, @"\*(?<text>.+)\*", @"<i>${text}</i>");
+            string s3 = Regex.Replace(s2, @"\*\*(?<text>.+?)\*\*", @"<b>${text}</b>");
+            string s4 = Regex.Replace(s3, @"\*(?<text>.+?)\*", @"<i>${text}</i>");
             string s5 = Regex.Replace(s4, @"<html>(?<html>.*?)<\/html>", @"${html}", RegexOptions.IgnoreCase);
             return s5;
         }
