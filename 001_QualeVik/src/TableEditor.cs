@@ -52,6 +52,7 @@ namespace QualeVik
         private void button3_Click(object sender, EventArgs e)
         {
             database.SaveChanges();
+            propertyGrid1.Refresh();
         }
     }
 }

@@ -8,28 +8,11 @@ namespace QualeVik.Tests;
 
 public class Form1Tests : TestBase
 {
-    private static Form1 Open()
-    {
-        var form = new Form1();
-        form.Show();
-        WaitForProcessing();
-        return form;
-    }
-
     private static ListView List(Form1 form) => Field<ListView>(form, "listView1");
 
     private static string[] Column(Form1 form, int index) => List(form).Items.Cast<ListViewItem>().Select(x => x.SubItems[index].Text).ToArray();
 
     private static void Select(Form1 form, int index) => List(form).Items[index].Selected = true;
-
-    private static string UploadDirectory(params string[] files)
-    {
-        string directory = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-        Directory.CreateDirectory(directory);
-        foreach (string file in files) File.WriteAllText(Path.Combine(directory, file), file);
-        StaticConfig.Config.Document.XPathSelectElement("/Application/Upload/Directory")!.Value = directory;
-        return directory;
-    }
 
     [Fact]
     public void ListsEntriesAndHidesManagerInvisibleOnesFromNonAdmins()

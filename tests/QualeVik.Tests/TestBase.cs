@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using System.Reflection;
+using System.Xml.XPath;
 using BradaRio;
 using Microsoft.EntityFrameworkCore;
 
@@ -25,6 +26,25 @@ public abstract class TestBase
         database.FileEntries.Add(entry);
         database.SaveChanges();
         return entry;
+    }
+
+    /// <summary>Opens the main window as Program does and waits for its list.</summary>
+    protected static Form1 Open()
+    {
+        var form = new Form1();
+        form.Show();
+        WaitForProcessing();
+        return form;
+    }
+
+    /// <summary>Makes a new upload directory holding the files and points the settings at it.</summary>
+    protected static string UploadDirectory(params string[] files)
+    {
+        string directory = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        Directory.CreateDirectory(directory);
+        foreach (string file in files) File.WriteAllText(Path.Combine(directory, file), file);
+        StaticConfig.Config.Document.XPathSelectElement("/Application/Upload/Directory")!.Value = directory;
+        return directory;
     }
 
     protected static List<FileEntry> Stored()

@@ -1,4 +1,3 @@
-using System.Xml.XPath;
 using BradaRio;
 using BradaRio.Lib;
 
@@ -6,14 +5,6 @@ namespace QualeVik.Tests;
 
 public class ToolTests : TestBase
 {
-    private static Form1 Open()
-    {
-        var form = new Form1();
-        form.Show();
-        WaitForProcessing();
-        return form;
-    }
-
     [Fact]
     public void DataNormalizationShowsAndSavesTrimmedHashAndTags()
     {
@@ -29,11 +20,7 @@ public class ToolTests : TestBase
     [Fact]
     public void CleanUpDeletesOnlyFilesNoEntryNames()
     {
-        string directory = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-        Directory.CreateDirectory(directory);
-        File.WriteAllText(Path.Combine(directory, "used.zip"), "");
-        File.WriteAllText(Path.Combine(directory, "orphan.zip"), "");
-        StaticConfig.Config.Document.XPathSelectElement("/Application/Upload/Directory")!.Value = directory;
+        string directory = UploadDirectory("used.zip", "orphan.zip");
         AddEntry("Used", x => x.Location = "/files/used.zip");
         var form = Open();
         Click(form, "不要ファイルクリーンアップToolStripMenuItem");
