@@ -1,8 +1,9 @@
 #!/usr/bin/env bash
 # Part of the SQL Server stand-in: installs PostgreSQL 15 where it is missing, starts it, creates the
-# role and database that the settings file names, and loads 002_BradaRio/schema.sql.
+# role and the database (bradario, the settings file's; or the one named as argument), and loads 002_BradaRio/schema.sql.
 set -euo pipefail
 cd "$(dirname "$0")/.."
+database=${1:-bradario}
 if ! command -v pg_ctlcluster >/dev/null || [ ! -d /usr/lib/postgresql/15 ]; then
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq --no-install-recommends postgresql-15 >/dev/null
@@ -13,6 +14,6 @@ until pg_isready -q -h localhost; do sleep 1; done
 as_postgres() { runuser -u postgres -- psql -q -v ON_ERROR_STOP=1 "$@"; }
 as_postgres -tc "SELECT 1 FROM pg_roles WHERE rolname = 'bradario'" | grep -q 1 ||
     as_postgres -c "CREATE ROLE bradario LOGIN PASSWORD 'bradario'"
-as_postgres -tc "SELECT 1 FROM pg_database WHERE datname = 'bradario'" | grep -q 1 ||
-    as_postgres -c "CREATE DATABASE bradario OWNER bradario"
-PGPASSWORD=bradario psql -q -h localhost -U bradario -d bradario -v ON_ERROR_STOP=1 -f 002_BradaRio/schema.sql
+as_postgres -tc "SELECT 1 FROM pg_database WHERE datname = '$database'" | grep -q 1 ||
+    as_postgres -c "CREATE DATABASE $database OWNER bradario"
+PGPASSWORD=bradario psql -q -h localhost -U bradario -d "$database" -v ON_ERROR_STOP=1 -f 002_BradaRio/schema.sql

@@ -8,12 +8,13 @@ using Microsoft.EntityFrameworkCore;
 
 namespace QualeVik.Tests;
 
-/// <summary>Starts each test on an empty database, with the settings read as Program reads them.</summary>
+/// <summary>Starts each test on an empty test database, with the settings read as Program reads them.</summary>
 public abstract class TestBase
 {
     protected TestBase()
     {
         Program.LoadConfig();
+        BradaRio.Config.Database = "bradario_test";
         using var database = new FileEntriesContext();
         database.Database.ExecuteSqlRaw("TRUNCATE \"FileEntries\", \"Categories\", \"DetailLogs\", \"DownloadLogs\", \"Tokens\", \"ALinks\" RESTART IDENTITY");
     }
