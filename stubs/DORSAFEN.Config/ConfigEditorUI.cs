@@ -35,10 +35,12 @@ namespace DORSAFEN.Config.UI
 
         private static TreeNode Node(XElement element)
         {
-            var node = new TreeNode(element.HasElements ? element.Name.LocalName : $"{element.Name.LocalName} = {element.Value}") { Tag = element };
+            var node = new TreeNode(Caption(element)) { Tag = element };
             node.Nodes.AddRange(element.Elements().Select(Node).ToArray());
             return node;
         }
+
+        private static string Caption(XElement element) => element.HasElements ? element.Name.LocalName : $"{element.Name.LocalName} = {element.Value}";
 
         private void Apply()
         {
@@ -46,7 +48,7 @@ namespace DORSAFEN.Config.UI
             var element = (XElement)node.Tag;
             string path = "/" + string.Join("/", element.AncestorsAndSelf().Reverse().Select(x => x.Name.LocalName));
             Config.Write(path, value.Text);
-            node.Text = $"{element.Name.LocalName} = {element.Value}";
+            node.Text = Caption(element);
         }
     }
 }
