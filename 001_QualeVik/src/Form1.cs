@@ -84,7 +84,11 @@ namespace QualeVik
                     listView1.Items.AddRange(ent.ToArray());
                 });
                 pd.CloseFromSubTask();
-            });
+            }).ContinueWith(t =>
+            {
+                pd.CloseFromSubTask();
+                Invoke(() => MessageBox.Show(t.Exception!.InnerException!.Message, "QualeVik", MessageBoxButtons.OK, MessageBoxIcon.Error));
+            }, TaskContinuationOptions.OnlyOnFaulted);
         }
 
         private void New(FileEntry entry)
@@ -171,8 +175,14 @@ namespace QualeVik
             pd.Show();
             Task.Run(() =>
             {
-                DataBase.SaveChanges();
-                pd.CloseFromSubTask();
+                try
+                {
+                    DataBase.SaveChanges();
+                }
+                finally
+                {
+                    pd.CloseFromSubTask();
+                }
             }).Wait();
         }
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
@@ -197,6 +207,7 @@ namespace QualeVik
                     listView1.Items.Remove(item);
                     Editing = true;
                 }
+                else continue;
                 string filename = Path.GetFileName(ent.Location);
                 if (MessageBox.Show("この項目に関連付けられていたファイルを削除しますか？\r\nここで削除しなかった場合、後で手動でファイルの削除を行う必要があります。\r\nファイル名:" + filename,
                     "WSOFTダウンロードセンターマネージャー", MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.OK)
@@ -245,11 +256,13 @@ namespace QualeVik
 
         private void uRLのコピーToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            List<string> urls = new List<string>();
             foreach (var vi in listView1.SelectedItems)
             {
                 FileEntry ent = (FileEntry)(((ListViewItem)vi).Tag);
-                Clipboard.SetText($"https://download.example/WS{ent.ID:D5}");
+                urls.Add($"https://download.example/WS{ent.ID:D5}");
             }
+            if (urls.Count > 0) Clipboard.SetText(string.Join("\r\n", urls));
         }
 
         private void 終了ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -289,6 +302,12 @@ namespace QualeVik
 
                 w.DownloadFileCompleted += (s, t) =>
                 {
+                    if (t.Error != null || t.Cancelled)
+                    {
+                        pd.CloseFromSubTask();
+                        Invoke(() => MessageBox.Show("更新のダウンロードに失敗しました\r\n" + t.Error?.Message, "QualeVik", MessageBoxButtons.OK, MessageBoxIcon.Error));
+                        return;
+                    }
                     StartUpdateClient(tmppath);
                 };
                 w.DownloadFileAsync(new Uri("https://api.download.example/download/resource?id=WS127&key=YOUR_API_KEY"), tmppath);
@@ -305,7 +324,7 @@ namespace QualeVik
                      Arguments = $"\"{path}\" {Process.GetCurrentProcess().Id}"
                 }
             }.Start();
-            Close();
+            Invoke(() => Close());
         }
 
         private void 優先度で並び替えToolStripMenuItem_Click(object sender, EventArgs e)

@@ -7,6 +7,6 @@ namespace BradaRio
         public DbSet<Category> Categories { get; set; }
 
         protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
-        => optionsBuilder.UseSqlServer($"Data Source={Config.Server};Initial Catalog={Config.Database};User ID={Config.UserName};Password={Config.Password};TrustServerCertificate=True");
+        => optionsBuilder.UseSqlServer($"Data Source={Config.Server};Initial Catalog={Config.Database};User ID={Config.UserName};Password={Config.Password}");
     }
 }

@@ -10,7 +10,7 @@ namespace BradaRio
         public DbSet<FileEntry> FileEntries { get; set; }
 
         protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
-        => optionsBuilder.UseSqlServer($"Data Source={Config.Server};Initial Catalog={Config.Database};User ID={Config.UserName};Password={Config.Password};TrustServerCertificate=True");
+        => optionsBuilder.UseSqlServer($"Data Source={Config.Server};Initial Catalog={Config.Database};User ID={Config.UserName};Password={Config.Password}");
 
 
         public FileEntry? GetFileEntryFromID(short id,bool force = false)

@@ -6,7 +6,8 @@ namespace BradaRio
 {
     public class RegexQuery : ISearchQuery
     {
-        public bool IsHit(FileEntry entry) => Regex.IsMatch(entry.Title, this.MatchTarget) || Regex.IsMatch(entry.Description, this.MatchTarget);
+        public bool IsHit(FileEntry entry) => Regex.IsMatch(entry.Title ?? "", this.MatchTarget, RegexOptions.None, MatchTimeout) || Regex.IsMatch(entry.Description ?? "", this.MatchTarget, RegexOptions.None, MatchTimeout);
+        private static readonly TimeSpan MatchTimeout = TimeSpan.FromSeconds(1);
         public string Description { get; set; }
         public string MatchTarget { get; set; }
         public string RawTarget { get; set; }
@@ -119,7 +120,7 @@ namespace BradaRio
                 tag = tag.Substring(0, i);
             }
 
-            tag.TrimEnd(';');
+            tag = tag.TrimEnd(';');
             return tag;
         }
 

@@ -166,6 +166,8 @@ namespace BradaRio
                                         queries.Add(notQuery);
                                     }
                                 break;
+                                default:
+                                    throw new FormatException();
                             }
                         }
                         catch

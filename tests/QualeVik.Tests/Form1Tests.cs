@@ -3,6 +3,7 @@ using System.Xml.XPath;
 using BradaRio;
 using DORSAFEN.Config;
 using DORSAFEN.Config.UI;
+using Microsoft.EntityFrameworkCore;
 
 namespace QualeVik.Tests;
 
@@ -62,6 +63,13 @@ public class Form1Tests : TestBase
         Assert.Equal(new[] { "WS00001" }, Column(form, 0));
         Assert.Equal("Created", Stored().Single().Title);
         Assert.Equal("BradaRio Manerger", form.Text);
+
+        using (var other = new FileEntriesContext()) other.Database.ExecuteSqlRaw("DELETE FROM \"FileEntries\"");
+        Select(form, 0);
+        Answering(() => Click(form, "選択項目の編集ToolStripMenuItem"), EditEntry(x => x.Title = "Unsaved"));
+        Assert.ThrowsAny<Exception>(() => Answering(() => Click(form, "変更の保存ToolStripMenuItem"), Press("Yes")));
+        WaitForProcessing();
+        Assert.Equal("BradaRio Manerger(編集済み)", form.Text);
     }
 
     [Fact]

@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using BradaRio;
 using BradaRio.Lib;
 
@@ -13,7 +14,7 @@ public class LibraryTests : TestBase
             categories.SaveChanges();
         }
         AddEntry("Alpha", x => { x.Date = new DateTime(2023, 1, 1); x.DownloadCount = 10; x.Category = 1; x.Tags = "#tool:2;#free"; x.Hash = "AB12"; });
-        AddEntry("Beta", x => { x.Date = new DateTime(2024, 6, 1); x.DownloadCount = 50; x.Category = 2; x.Tags = "#paid"; x.Hash = "CD34"; });
+        AddEntry("Beta", x => { x.Date = new DateTime(2024, 6, 1); x.DownloadCount = 50; x.Category = 2; x.Tags = "#paid"; x.Hash = "CD34"; x.Description = null; });
         AddEntry("Gamma", x => x.Seartchable = false);
         AddEntry("Delta", x => x.Date = DateTime.Now.AddDays(1));
     }
@@ -41,6 +42,14 @@ public class LibraryTests : TestBase
         var search = Search.Parse(query, categories);
         Assert.Equal(hits, string.Join(",", search.GetHits(entries).Select(x => x.Title)));
         Assert.Equal("検索可能なファイル かつ " + description, search.Description);
+    }
+
+    [Fact]
+    public void SearchGivesUpOnCostlyRegex()
+    {
+        AddEntry(new string('a', 26) + "!");
+        using var entries = new FileEntriesContext();
+        Assert.Throws<RegexMatchTimeoutException>(() => Search.Parse("regex:^(a+)+$", new CategoriesContext()).GetHits(entries));
     }
 
     [Fact]
