@@ -46,8 +46,8 @@ namespace DORSAFEN.Config.UI
         {
             if (Config == null || tree.SelectedNode is not TreeNode node || node.Nodes.Count > 0) return;
             var element = (XElement)node.Tag;
-            string path = "/" + string.Join("/", element.AncestorsAndSelf().Reverse().Select(x => x.Name.LocalName));
-            Config.Write(path, value.Text);
+            element.Value = value.Text;
+            Config.Document.Save(Config.Path);
             node.Text = Caption(element);
         }
     }

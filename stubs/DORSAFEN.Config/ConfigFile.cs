@@ -1,5 +1,5 @@
-// Stand-in for the DORSAFEN.Config settings object: an XML file whose values are read and written
-// by element path from the root, such as /Application/Upload/Directory.
+// Stand-in for the DORSAFEN.Config settings object: an XML file whose values are read by element path
+// from the root, such as /Application/Upload/Directory; the settings editor saves it to Path.
 using System.Xml.Linq;
 using System.Xml.XPath;
 
@@ -22,13 +22,6 @@ namespace DORSAFEN.Config
             XElement? element = Document.XPathSelectElement(path);
             if (element == null) return null;
             return bool.TryParse(element.Value, out bool b) ? b : element.Value;
-        }
-
-        /// <summary>Sets the text of the element at the path and saves the file.</summary>
-        public void Write(string path, string value)
-        {
-            Document.XPathSelectElement(path)!.Value = value;
-            Document.Save(Path);
         }
     }
 }
