@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Part of the SQL Server stand-in: installs PostgreSQL 15 where it is missing, starts it, creates the
-# role and the database (bradario, the settings file's; or the one named as argument), and loads 002_BradaRio/schema.sql.
+# role and the database (bradario, the settings file's; or the one named as argument), and loads BradaRio/schema.sql.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 database=${1:-bradario}
@@ -16,4 +16,4 @@ as_postgres -tc "SELECT 1 FROM pg_roles WHERE rolname = 'bradario'" | grep -q 1 
     as_postgres -c "CREATE ROLE bradario LOGIN PASSWORD 'bradario'"
 as_postgres -tc "SELECT 1 FROM pg_database WHERE datname = '$database'" | grep -q 1 ||
     as_postgres -c "CREATE DATABASE $database OWNER bradario"
-PGPASSWORD=bradario psql -q -h localhost -U bradario -d "$database" -v ON_ERROR_STOP=1 -f 002_BradaRio/schema.sql
+PGPASSWORD=bradario psql -q -h localhost -U bradario -d "$database" -v ON_ERROR_STOP=1 -f BradaRio/schema.sql

@@ -1,5 +1,5 @@
 // Runs the BradaRio library's jobs against the local database:
-//   dotnet run --project 002_BradaRio/example -- "search query" [WS00001] [download key]
+//   dotnet run --project example -- "search query" [WS00001] [download key]
 using BradaRio;
 using BradaRio.Lib;
 
