@@ -29,7 +29,7 @@ namespace BradaRio
                         sb.AppendFormat("{0} かつ ",query.Description);
                     }
                 }
-                return sb.ToString();;
+                return sb.ToString();
             }
         }
 
